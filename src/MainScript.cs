@@ -103,7 +103,9 @@ public class MainScript : MonoBehaviour
 			if (args.text.Equals(str))
 			{
 				//該当キーワード
+				m_logBuilder = new StringBuilder();
 				m_logBuilder.AppendFormat("音声認識成功 : \"{0}\"{1}", str, m_newline);
+				Debug.Log(m_logBuilder.ToString());
 				PlayTere();	//ティレちゃん再生
 				break;
 			}
@@ -142,8 +144,6 @@ public class MainScript : MonoBehaviour
 	/// <param name="args"></param>
 	private void PhraseRecognizedEventArgsLog(PhraseRecognizedEventArgs args)
 	{
-		// The success message in OnPhraseRecognized is appended to this builder, so this log must
-		// run before that append.
 		m_logBuilder = new StringBuilder();
 		m_logBuilder.AppendFormat("音声認識イベント開始{0}", m_newline);
 		m_logBuilder.AppendFormat("\t text : \"{0}\"{1}", args.text, m_newline);
